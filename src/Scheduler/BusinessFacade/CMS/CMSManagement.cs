@@ -1,0 +1,32 @@
+using BusinessObjects.CMSData;
+using DataAccess.CMS;
+
+namespace BusinessFacade.CMS
+{
+	/// <summary>
+	/// Summary description for CMSManagement.
+	/// </summary>
+	public class CMSManagement
+	{
+		public CMSManagement()
+		{
+		}
+
+		public bool getCMSDetails(CMSData cdata2)
+		{
+			CMSDal objCMSDal=new CMSDal();
+			return objCMSDal.getCMS(cdata2);		
+		}
+
+		public bool updateCMSDetails(CMSData cdata)
+		{
+			CMSDal objCMSDal=new CMSDal();
+			return objCMSDal.updateCMS(cdata);
+		}
+		public bool getPageID(CMSData cmData1)
+		{
+			CMSDal objCMSDal=new CMSDal();
+			return objCMSDal.getPageID(cmData1);
+		}
+	}
+}

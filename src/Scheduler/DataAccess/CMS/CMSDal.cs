@@ -1,0 +1,20 @@
+using BusinessObjects.CMSData;
+
+namespace DataAccess.CMS
+{
+	public class CMSDal : DBHelper
+	{
+		public bool getCMS(CMSData cdata2)
+		{
+			return Load(cdata2, "SELECT * FROM CMS WHERE PageId=@PageId");
+		}
+		public bool updateCMS(CMSData cdata)
+		{
+			return Exec("UPDATE CMS SET Content=@Content WHERE PageId=@PageId", cdata) > 0;
+		}
+		public bool getPageID(CMSData cmData1)
+		{
+			return Load(cmData1, "SELECT PageId FROM CMS WHERE PageName=@PageName");
+		}
+	}
+}

@@ -33,7 +33,10 @@ public class FacadeTests
 	{
 		objOwner = User();
 		objMember = User();
-		objEvt = Event(objOwner, DateTime.Now.AddHours(1));
+		CalendarData objCal = new CalendarData { UserId = objOwner.UserId };
+		new CalendarBF().CreateCalendar(ref objCal);
+		objEvt = new EventData { UserId = objOwner.UserId, CalendarId = objCal.CalendarId, Title = "Meeting", StartDate = DateTime.Now.AddHours(1), Reminder = true };
+		objViewBF.InsertEvent(ref objEvt);
 		objGroup = new GroupData { UserId = objOwner.UserId, GroupName = "Friends" };
 		new GroupBF().CreateGroup(ref objGroup, ref iStatus);
 		objUsers = new UserDataCollection { objMember };
@@ -45,23 +48,11 @@ public class FacadeTests
 		objUserBF.CreateAccount(objUser);
 		return objUser;
 	}
-	EventData Event(UserData objUser, DateTime dtStart)
-	{
-		CalendarData objCal = new CalendarData { UserId = objUser.UserId };
-		new CalendarBF().CreateCalendar(ref objCal);
-		EventData objEvent = new EventData { UserId = objUser.UserId, CalendarId = objCal.CalendarId, Title = "Meeting", StartDate = dtStart, Reminder = true };
-		objViewBF.InsertEvent(ref objEvent);
-		return objEvent;
-	}
-	bool SignIn(UserData objUser)
-	{
-		return objUserBF.ValidateUser(objUser.UserName, objUser.Password, ref lUserId, ref strText);
-	}
 	[Fact]
 	public void Accounts()
 	{
 		Equal(0, objUserBF.CreateAccount(objOwner));
-		True(SignIn(objOwner));
+		True(objUserBF.ValidateUser(objOwner.UserName, "pw", ref lUserId, ref strText));
 		True(objUserBF.ValidateAdminUser("admin", "admin", ref lUserId, ref strText));
 		Equal(1, objUserBF.GetSecurityQs(objOwner.EmailId, ref strText));
 		UserData objCheck = new UserData { EmailId = objOwner.EmailId, SecurityQs = strText, SecurityAns = "A" };
@@ -81,7 +72,7 @@ public class FacadeTests
 		objUserBF.GetAllUsersForAdmin("1", ref objUsers);
 		Null(Single(objUsers, u => u.UserName == objOwner.UserName).Password);
 		objUserBF.UpdateStatus(objOwner.UserId, "Blocked");
-		False(SignIn(objOwner));
+		False(objUserBF.ValidateUser(objOwner.UserName, "pw", ref lUserId, ref strText));
 		Equal(1, objUserBF.UpdatePasswordByAdmin(objOwner));
 		strText = "Closed";
 		new LookupManagementBF().UpdateConfigDetails(ref strText, ref iStatus);
@@ -126,7 +117,8 @@ public class FacadeTests
 	[Fact]
 	public void EventListsAndCategories()
 	{
-		Event(objOwner, DateTime.Now.AddDays(-2));
+		EventData objPast = new EventData { UserId = objOwner.UserId, CalendarId = objEvt.CalendarId, StartDate = DateTime.Now.AddDays(-2) };
+		objViewBF.InsertEvent(ref objPast);
 		EventBF objEvtBF = new EventBF();
 		objEvtBF.GetAllEventsWithId(objOwner.UserId, "Upcoming", ref objEvents);
 		Equal(objEvt.EventId, Single(objEvents).EventId);

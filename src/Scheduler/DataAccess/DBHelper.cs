@@ -22,8 +22,7 @@ namespace DataAccess
 					foreach (object objVal in p)
 						Add(objCmd, "", objVal);
 				DataTable objTable = new DataTable();
-				using NpgsqlDataReader objReader = objCmd.ExecuteReader();
-				objTable.Load(objReader);
+				objTable.Load(objCmd.ExecuteReader());
 				return objTable;
 			}
 			catch (NpgsqlException)

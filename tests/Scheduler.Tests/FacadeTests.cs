@@ -74,17 +74,17 @@ public class FacadeTests
 		objUserBF.UpdateStatus(objOwner.UserId, "Blocked");
 		False(objUserBF.ValidateUser(objOwner.UserName, "pw", ref lUserId, ref strText));
 		Equal(1, objUserBF.UpdatePasswordByAdmin(objOwner));
-		strText = "Closed";
+		strText = objOwner.UserName;
 		new LookupManagementBF().UpdateConfigDetails(ref strText, ref iStatus);
 		strText = null;
 		new LookupManagementBF().getConfigDetails(ref strText, ref iStatus);
-		Equal("Closed", strText);
-		CMSData objPage = new CMSData { PageName = "Help", Content = "New" };
+		Equal(objOwner.UserName, strText);
+		CMSData objPage = new CMSData { PageName = "Help", Content = objOwner.UserName };
 		new CMSManagement().getPageID(objPage);
 		new CMSManagement().updateCMSDetails(objPage);
 		objPage.Content = null;
 		new CMSManagement().getCMSDetails(objPage);
-		Equal("New", objPage.Content);
+		Equal(objOwner.UserName, objPage.Content);
 	}
 	[Fact]
 	public void Calendars()

@@ -190,6 +190,7 @@ public class ReminderRuleTests
 	[Fact]
 	public void FilterRightEventsMovesRecurringEventsIntoThePeriod()
 	{
+		System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
 		ReminderDataCollection objReminders = new ReminderDataCollection();
 		foreach ((string strMode, int iMonth, int iDay) in new[] { ("DAY", 1, 31), ("MNT", 1, 31), ("YER", 11, 15), ("NON", 12, 5) })
 			objReminders.Add(new ReminderData { EventId = strMode, RecurringMode = strMode, StartDate = new DateTime(2025, iMonth, iDay, 9, 0, 0) });

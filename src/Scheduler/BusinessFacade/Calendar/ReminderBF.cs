@@ -49,15 +49,15 @@ namespace BusinessFacade.Calendar
 						break;
 					case "MNT":
 						if(objRmdDataColl[iCnt].StartDate.Day > System.DateTime.DaysInMonth(startDate.Year,startDate.Month))
-								objRmdDataColl[iCnt].CurrStartDate=Convert.ToDateTime(startDate.Month.ToString() + "/" + System.DateTime.DaysInMonth(startDate.Year,startDate.Month).ToString() + "/" + startDate.Year.ToString() + " " + objRmdDataColl[iCnt].StartDate.ToShortTimeString());
+								objRmdDataColl[iCnt].CurrStartDate=new DateTime(startDate.Year,startDate.Month,System.DateTime.DaysInMonth(startDate.Year,startDate.Month),objRmdDataColl[iCnt].StartDate.Hour,objRmdDataColl[iCnt].StartDate.Minute,0);
 						else
-							objRmdDataColl[iCnt].CurrStartDate=Convert.ToDateTime(startDate.Month.ToString() + "/" + objRmdDataColl[iCnt].StartDate.Day.ToString() + "/" + startDate.Year.ToString() + " " + objRmdDataColl[iCnt].StartDate.ToShortTimeString());						
+							objRmdDataColl[iCnt].CurrStartDate=new DateTime(startDate.Year,startDate.Month,objRmdDataColl[iCnt].StartDate.Day,objRmdDataColl[iCnt].StartDate.Hour,objRmdDataColl[iCnt].StartDate.Minute,0);						
 						break;
 					case "YER":
 						if(objRmdDataColl[iCnt].StartDate.Day > System.DateTime.DaysInMonth(startDate.Year,objRmdDataColl[iCnt].StartDate.Month))
-								objRmdDataColl[iCnt].CurrStartDate=Convert.ToDateTime(objRmdDataColl[iCnt].StartDate.Month.ToString() + "/" + System.DateTime.DaysInMonth(startDate.Year,objRmdDataColl[iCnt].StartDate.Month).ToString() + "/" + startDate.Year.ToString() + " " + objRmdDataColl[iCnt].StartDate.ToShortTimeString());
+								objRmdDataColl[iCnt].CurrStartDate=new DateTime(startDate.Year,objRmdDataColl[iCnt].StartDate.Month,System.DateTime.DaysInMonth(startDate.Year,objRmdDataColl[iCnt].StartDate.Month),objRmdDataColl[iCnt].StartDate.Hour,objRmdDataColl[iCnt].StartDate.Minute,0);
 						else
-							objRmdDataColl[iCnt].CurrStartDate=Convert.ToDateTime(objRmdDataColl[iCnt].StartDate.Month.ToString() + "/" + objRmdDataColl[iCnt].StartDate.Day.ToString() + "/" + startDate.Year.ToString() + " " + objRmdDataColl[iCnt].StartDate.ToShortTimeString());
+							objRmdDataColl[iCnt].CurrStartDate=new DateTime(startDate.Year,objRmdDataColl[iCnt].StartDate.Month,objRmdDataColl[iCnt].StartDate.Day,objRmdDataColl[iCnt].StartDate.Hour,objRmdDataColl[iCnt].StartDate.Minute,0);
 						break;
 					default:
 						objRmdDataColl[iCnt].CurrStartDate=objRmdDataColl[iCnt].StartDate;

@@ -12,10 +12,10 @@ namespace BusinessFacade.CMS
 		{
 		}
 
-		public bool getCMSDetails(CMSData cdata2)
+		public bool getCMSDetails(CMSData cdata)
 		{
 			CMSDal objCMSDal=new CMSDal();
-			return objCMSDal.getCMS(cdata2);		
+			return objCMSDal.getCMS(cdata);		
 		}
 
 		public bool updateCMSDetails(CMSData cdata)
@@ -23,10 +23,10 @@ namespace BusinessFacade.CMS
 			CMSDal objCMSDal=new CMSDal();
 			return objCMSDal.updateCMS(cdata);
 		}
-		public bool getPageID(CMSData cmData1)
+		public bool getPageID(CMSData cdata)
 		{
 			CMSDal objCMSDal=new CMSDal();
-			return objCMSDal.getPageID(cmData1);
+			return objCMSDal.getPageID(cdata);
 		}
 	}
 }

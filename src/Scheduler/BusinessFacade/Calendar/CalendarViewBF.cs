@@ -24,20 +24,20 @@ namespace BusinessFacade.Calendar
 			EventDAL objEvtDAL = new EventDAL();
 			return objEvtDAL.GetEventsForPeriod(userId, calenderId, firstDate, lastDate);
 		}
-		public bool InsertEvent(ref EventData ObjEvtDate)
+		public bool InsertEvent(ref EventData ObjEvtData)
 		{
 			EventDAL objEvtDAL = new EventDAL();
-			return objEvtDAL.InsertEvent(ObjEvtDate);
+			return objEvtDAL.InsertEvent(ObjEvtData);
 		}
-		public bool UpdateEvent(ref EventData ObjEvtDate)
+		public bool UpdateEvent(ref EventData ObjEvtData)
 		{
 			EventDAL objEvtDAL = new EventDAL();
-			return objEvtDAL.UpdateEvent(ref ObjEvtDate);
+			return objEvtDAL.UpdateEvent(ref ObjEvtData);
 		}
-		public bool DaleteEvent(ref EventData ObjEvtDate)
+		public bool DaleteEvent(ref EventData ObjEvtData)
 		{
 			EventDAL objEvtDAL=new EventDAL();
-			return objEvtDAL.DaleteEvent(ref ObjEvtDate);
+			return objEvtDAL.DaleteEvent(ref ObjEvtData);
 		}
 		public bool GetEventDetails(ref EventData ObjEvtData)
 		{

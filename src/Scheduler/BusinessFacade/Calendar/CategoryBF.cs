@@ -23,10 +23,10 @@ namespace BusinessFacade.Calendar
 			CategoryDAL objCtgDAL = new CategoryDAL();
 			return objCtgDAL.UpdateCategory(ref objCtgData);
 		}
-		public bool DeleteCategory(string calendarId, ref bool statusFlag)
+		public bool DeleteCategory(string categoryId, ref bool statusFlag)
 		{
 			CategoryDAL objCtgDAL = new CategoryDAL();
-			return objCtgDAL.DeleteCategory(calendarId, ref statusFlag);
+			return objCtgDAL.DeleteCategory(categoryId, ref statusFlag);
 		}
 		public bool GetCategoryById(ref CategoryData objCtgData)
 		{

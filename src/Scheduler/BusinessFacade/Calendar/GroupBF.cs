@@ -27,15 +27,15 @@ namespace BusinessFacade.Calendar
 			GroupDAL objGrpDAL =new GroupDAL();
 			return objGrpDAL.DeleteGroup(ref ObjGrpData);
 		}
-		public bool GetGroupDetails(ref GroupData ObjCalData)
+		public bool GetGroupDetails(ref GroupData ObjGrpData)
 		{
 			GroupDAL objGrpDAL=new GroupDAL();
-			return objGrpDAL.GetGroupDetails(ref ObjCalData);
+			return objGrpDAL.GetGroupDetails(ref ObjGrpData);
 		}
-		public bool GetGroupsById(string UserId,ref GroupDataCollection ObjCalDataColl)
+		public bool GetGroupsById(string UserId,ref GroupDataCollection ObjGrpDataColl)
 		{
 			GroupDAL objGrpDAL=new GroupDAL();
-			return objGrpDAL.GetGroupsById(UserId,ref ObjCalDataColl);
+			return objGrpDAL.GetGroupsById(UserId,ref ObjGrpDataColl);
 		}
 		public bool GetUsersByGroupId(string UserId,string GroupId,ref BusinessObjects.Users.UserDataCollection ObjUserDataColl)
 		{

@@ -22,10 +22,10 @@ namespace BusinessFacade.Calendar
 			TagDAL objTagDAL=new TagDAL();
 			return objTagDAL.GetTaggedUsersByGroupId(userId, groupId,ref objTagDataColl);
 		}
-		public bool CheckAndAcceptMembership(ref TagData objTagDataColl, ref int status)
+		public bool CheckAndAcceptMembership(ref TagData objTagData, ref int status)
 		{
 			TagDAL objTagDAL=new TagDAL();
-			return objTagDAL.CheckAndAcceptMembership(ref objTagDataColl, ref status);
+			return objTagDAL.CheckAndAcceptMembership(ref objTagData, ref status);
 		}
 	}
 }

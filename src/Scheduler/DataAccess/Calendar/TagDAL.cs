@@ -12,9 +12,9 @@ namespace DataAccess.Calendar
 		{
 			return Fill(ref objTagDataColl, "SELECT * FROM Tags WHERE UserId=$1 AND GroupId=$2", userId, groupId);
 		}
-		public bool CheckAndAcceptMembership(ref TagData objTagDataColl, ref int status)
+		public bool CheckAndAcceptMembership(ref TagData objTagData, ref int status)
 		{
-			status = Exec("WITH t AS (UPDATE Tags t SET Status='Accepted' FROM Users u WHERE t.TagId=@TagId AND t.EmailId=@EmailId AND t.Status='Pending' AND u.EmailId=t.EmailId RETURNING t.GroupId, u.UserId) INSERT INTO GroupMembers(GroupId, UserId, Status) SELECT GroupId, UserId, 'Accepted' FROM t ON CONFLICT (GroupId, UserId) DO UPDATE SET Status='Accepted'", objTagDataColl);
+			status = Exec("WITH t AS (UPDATE Tags t SET Status='Accepted' FROM Users u WHERE t.TagId=@TagId AND t.EmailId=@EmailId AND t.Status='Pending' AND u.EmailId=t.EmailId RETURNING t.GroupId, u.UserId) INSERT INTO GroupMembers(GroupId, UserId, Status) SELECT GroupId, UserId, 'Accepted' FROM t ON CONFLICT (GroupId, UserId) DO UPDATE SET Status='Accepted'", objTagData);
 			return status >= 0;
 		}
 	}

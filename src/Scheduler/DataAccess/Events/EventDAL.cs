@@ -11,17 +11,17 @@ namespace DataAccess.Events
 			Fill(ref objEvtDataColl, "SELECT * FROM Events WHERE UserId=$1 AND CalendarId=$2 AND StartDate>=$3 AND StartDate<$4 ORDER BY StartDate", userId, calenderId, startDate, endDate);
 			return objEvtDataColl;
 		}
-		public bool InsertEvent(EventData ObjEvtDate)
+		public bool InsertEvent(EventData ObjEvtData)
 		{
-			return Load(ObjEvtDate, "INSERT INTO Events VALUES(DEFAULT, @CalendarId, @UserId, @CategoryId, @Title, @Location, @Description, @StartDate, @EndDate, @RecurringMode, @Reminder) RETURNING EventId");
+			return Load(ObjEvtData, "INSERT INTO Events VALUES(DEFAULT, @CalendarId, @UserId, @CategoryId, @Title, @Location, @Description, @StartDate, @EndDate, @RecurringMode, @Reminder) RETURNING EventId");
 		}
-		public bool UpdateEvent(ref EventData ObjEvtDate)
+		public bool UpdateEvent(ref EventData ObjEvtData)
 		{
-			return Exec("UPDATE Events SET CalendarId=@CalendarId, CategoryId=@CategoryId, Title=@Title, Location=@Location, Description=@Description, StartDate=@StartDate, EndDate=@EndDate, RecurringMode=@RecurringMode, Reminder=@Reminder WHERE EventId=@EventId AND UserId=@UserId", ObjEvtDate) > 0;
+			return Exec("UPDATE Events SET CalendarId=@CalendarId, CategoryId=@CategoryId, Title=@Title, Location=@Location, Description=@Description, StartDate=@StartDate, EndDate=@EndDate, RecurringMode=@RecurringMode, Reminder=@Reminder WHERE EventId=@EventId AND UserId=@UserId", ObjEvtData) > 0;
 		}
-		public bool DaleteEvent(ref EventData ObjEvtDate)
+		public bool DaleteEvent(ref EventData ObjEvtData)
 		{
-			return Exec("DELETE FROM Events WHERE EventId=@EventId AND UserId=@UserId", ObjEvtDate) > 0;
+			return Exec("DELETE FROM Events WHERE EventId=@EventId AND UserId=@UserId", ObjEvtData) > 0;
 		}
 		public bool GetEventDetails(ref EventData ObjEvtData)
 		{

@@ -24,13 +24,13 @@ namespace DataAccess.Group
 		{
 			return Exec("DELETE FROM Groups WHERE GroupId=@GroupId", ObjGrpData) > 0;
 		}
-		public bool GetGroupDetails(ref GroupData ObjCalData)
+		public bool GetGroupDetails(ref GroupData ObjGrpData)
 		{
-			return Load(ObjCalData, "SELECT * FROM Groups WHERE GroupId=@GroupId");
+			return Load(ObjGrpData, "SELECT * FROM Groups WHERE GroupId=@GroupId");
 		}
-		public bool GetGroupsById(string UserId, ref GroupDataCollection ObjCalDataColl)
+		public bool GetGroupsById(string UserId, ref GroupDataCollection ObjGrpDataColl)
 		{
-			return Fill(ref ObjCalDataColl, "SELECT * FROM Groups WHERE UserId=$1", UserId);
+			return Fill(ref ObjGrpDataColl, "SELECT * FROM Groups WHERE UserId=$1", UserId);
 		}
 		public bool GetUsersByGroupId(string UserId, string GroupId, ref UserDataCollection ObjUserDataColl)
 		{
